@@ -11,7 +11,7 @@ namespace WelbeRex.Core.Infrastructure.Domain.V2.Utilities
     /// </summary>
     public class NoDiscriminatorConvention : IDiscriminatorConvention
     {
-        public string? ElementName => null!;
+        public string? ElementName => null;
 
         public Type GetActualType(IBsonReader bsonReader, Type nominalType) => nominalType;
 
