@@ -51,10 +51,9 @@ namespace WelbeRex.Core.Infrastructure.Domain.V2.Utilities
             BsonSerializationArgs args,
             TEnum? value)
         {
-            IBsonWriter bsonWriter = context.Writer;
             if (!value.HasValue)
             {
-                bsonWriter.WriteNull();
+                context.Writer.WriteNull();
                 return;
             }
             // The String branch writes the name directly and bypasses the inner serializer.
