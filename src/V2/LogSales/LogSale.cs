@@ -2,7 +2,6 @@ using MongoDB.Bson.Serialization.Attributes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
-using System.Numerics;
 
 namespace WelbeRex.Core.Infrastructure.Domain.V2.LogSales
 {
